@@ -50,9 +50,8 @@ namespace Platform
                     Debug.LogError("No Steam app id was provided.");
                     return;
                 }
-                // Passing true makes Facepunch run callbacks on its own; Update also pumps them
-                // each frame.
-                SteamClient.Init(steamAppId, true);
+                // Passing false leaves callbacks to Update, which pumps them each frame.
+                SteamClient.Init(steamAppId, false);
                 // Set only after Init returns without throwing, so a failed start leaves
                 // initialized false.
                 initialized = true;

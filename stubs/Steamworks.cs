@@ -1,4 +1,4 @@
-// Plain stand-in for Facepunch.Steamworks' SteamClient: each call prints its name.
+// Plain stand-in for Facepunch.Steamworks' SteamClient: each call prints itself.
 using System;
 
 namespace Steamworks
@@ -7,7 +7,7 @@ namespace Steamworks
     {
         public static void Init(uint appid, bool asyncCallbacks)
         {
-            Console.WriteLine($"SteamClient.Init({appid})");
+            Console.WriteLine($"SteamClient.Init({appid}, {asyncCallbacks})");
         }
 
         public static void RunCallbacks()

@@ -23,7 +23,7 @@ namespace Platform.Tests
             Assert.Contains("No Steam app id was provided.", withoutId);
             Assert.DoesNotContain("Init(", withoutId);
             SteamPlatform.SetSteamAppId(480);
-            Assert.EndsWith("SteamClient.Init(480)", Call("Initialize"));
+            Assert.EndsWith("SteamClient.Init(480, False)", Call("Initialize"));
             Assert.DoesNotContain("Init(", Call("Initialize"));
         }
 
