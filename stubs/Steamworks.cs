@@ -1,4 +1,4 @@
-// Plain stand-in for Facepunch.Steamworks' SteamClient: each call prints itself.
+// Plain stand-in for Facepunch.Steamworks' SteamClient: each call prints its name.
 using System;
 
 namespace Steamworks
