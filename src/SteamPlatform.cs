@@ -21,9 +21,9 @@ namespace Platform
         [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
         private static void Initialize()
         {
-            Debug.Log($"[{nameof(SteamPlatform)}] Initializing '{ClassName}'.");
+            Debug.Log($"[{ClassName}] Initializing '{ClassName}'.");
 
-            var gameObject = new GameObject($"[{nameof(SteamPlatform)}]");
+            var gameObject = new GameObject($"[{ClassName}]");
             var platform = gameObject.AddComponent<SteamPlatform>();
             DontDestroyOnLoad(gameObject);
             SteamPlatform.Instance = platform;
@@ -42,7 +42,7 @@ namespace Platform
                 return;
             }
 
-            Debug.Log($"[{ClassName}] Setting up '{nameof(SteamPlatform)}' with Steam app id [{steamAppId}].");
+            Debug.Log($"[{ClassName}] Setting up '{ClassName}' with Steam app id [{steamAppId}].");
             try
             {
                 if (steamAppId == 0)
